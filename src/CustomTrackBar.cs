@@ -17,6 +17,7 @@ namespace CustomGUI
         public CustomTrackBar() : base(new TrackBar())
         {
             // Set proper height so it doesnt look retarded
+            this.TrackBarControl.AutoSize = false;
             this.TrackBarControl.Height = 22;
         }
         
