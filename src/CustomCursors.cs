@@ -39,6 +39,7 @@ namespace CustomGUI
             fillBrush.Dispose();
             stencilPen.Dispose();
             g.Dispose();
+            bmp.Dispose();
             return result;
         }
 
@@ -65,6 +66,10 @@ namespace CustomGUI
 
             // Create and return the pencil cursor
             Cursor cursor = new Cursor(bmp.GetHicon());
+            gp.Dispose();
+            pen.Dispose();
+            g.Dispose();
+            bmp.Dispose();
             return cursor;
         }
     }
